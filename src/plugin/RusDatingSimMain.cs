@@ -31,6 +31,13 @@ public partial class RusDatingSimMain : BaseUnityPlugin
         On.MoreSlugcats.DatingSim.InitNextFile += DatingSim_InitNextFile;
     }
 
+    private void DatingSim_ctor(On.MoreSlugcats.DatingSim.orig_ctor orig, DatingSim self, ProcessManager manager)
+    {
+        orig.Invoke(self, manager);
+        ruscredits = new MenuLabel(self, self.pages[0], "Перевод: Dorteria", new Vector2(683f, 20f), default, false);
+        self.pages[0].subObjects.Add(ruscredits);
+    }
+
     private void DatingSim_InitNextFile(On.MoreSlugcats.DatingSim.orig_InitNextFile orig, DatingSim self, string filename)
     {
         if (filename == "start.txt")
